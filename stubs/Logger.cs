@@ -1,4 +1,5 @@
 // Stand-in for Microsoft Enterprise Library's Logging block, which no registry here serves.
+using System.Collections.Concurrent;
 using System.Diagnostics;
 
 namespace Microsoft.Practices.EnterpriseLibrary.Logging
@@ -9,6 +10,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
 	/// </summary>
 	public static class Logger
 	{
+		private static readonly ConcurrentDictionary<string, TraceSource> sources = new ConcurrentDictionary<string, TraceSource>();
+
 		/// <summary>
 		/// Escribe un mensaje en una categoría
 		/// </summary>
@@ -16,7 +19,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
 		/// <param name="category">categoría</param>
 		public static void Write(object message, string category)
 		{
-			TraceSource source = new TraceSource(category);
+			TraceSource source = sources.GetOrAdd(category, name => new TraceSource(name));
 			source.TraceData(TraceEventType.Information, 0, message);
 			source.Flush();
 		}
