@@ -43,7 +43,7 @@ namespace Renlaza.Repeater.Common.Util
             // "General", so the category alone cannot tell them apart.
             string severity = "General";
 
-            switch ((Logfile.Severity)level)
+            switch (level)
             {
                 case Logfile.Severity.Error:
                     severity = "Error";
