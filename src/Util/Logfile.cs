@@ -68,7 +68,7 @@ namespace Renlaza.Repeater.Common.Util
 		{
 			// exc must not be null, or this throws before anything is written. The text is the
 			// message and exception message on one line, then the source, then the stack trace.
-			Error(String.Format("{0} {1}\n{2}\n{3}", new object[]{message, exc.Message, exc.Source, exc.StackTrace}));				
+			Error(String.Format("{0} {1}\n{2}\n{3}", message, exc.Message, exc.Source, exc.StackTrace));				
 		}
 
 		/// <summary>
