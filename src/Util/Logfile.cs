@@ -41,21 +41,21 @@ namespace Renlaza.Repeater.Common.Util
         {
             // Only Error and Warning get their own category. Information and Debug both stay
             // "General", so the category alone cannot tell them apart.
-            string severity = "General";
+            string category = "General";
 
             switch (level)
             {
                 case Logfile.Severity.Error:
-                    severity = "Error";
+                    category = "Error";
                     break;
                 case Logfile.Severity.Warning:
-                    severity = "Warning";
+                    category = "Warning";
                     break;
             }
 
             // A message is routed only if this category string matches one configured for the
             // logging block. Every message also goes to trace output, whatever its severity.
-            Logger.Write(message, severity);
+            Logger.Write(message, category);
             Trace.WriteLine(message);
         }
 
